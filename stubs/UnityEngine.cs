@@ -156,8 +156,8 @@ namespace UnityEngine
     {
         public static float deltaTime { get; private set; }
 
-        // One frame: Start once before a script's first Update, then Update, LateUpdate and one
-        // step of each running coroutine.
+        // One frame: Start once before a script's first Update, then Update, one step of each
+        // running coroutine (as the engine resumes `yield return null`), then LateUpdate.
         public static void RunFrame(float frameTime)
         {
             deltaTime = frameTime;
@@ -171,7 +171,6 @@ namespace UnityEngine
                 }
             }
             Send(scripts, "Update");
-            Send(scripts, "LateUpdate");
             foreach (MonoBehaviour script in scripts)
             {
                 foreach (IEnumerator routine in script.coroutines.ToArray())
@@ -180,6 +179,7 @@ namespace UnityEngine
                         script.coroutines.Remove(routine);
                 }
             }
+            Send(scripts, "LateUpdate");
         }
 
         private static void Send(MonoBehaviour[] scripts, string method)
